@@ -12,6 +12,6 @@ public class Track : MonoBehaviour {
 	
 	void FixedUpdate () {
 		// Small factor gives a lagging follow, 0.1 at 0.02s moves 0.2% per step.
-		transform.position = (Vector3.Lerp(transform.position, target.transform.position + diff, Time.fixedDeltaTime * lerpspeed));
+		transform.position = Vector3.Lerp(transform.position, target.transform.position + diff, Time.fixedDeltaTime * lerpspeed);
 	}
 }
