@@ -9,9 +9,9 @@ public class Capture : MonoBehaviour {
 		// With hasParent set, the hit is passed to the parent's Capture, so a child collider
 		// counts as the whole object.
 		if (hasParent) {
-			Capture C = transform.parent.GetComponent<Capture>();
-			if (C != null)
-				C.OnCollisionEnter(collision);
+			Capture parentCapture = transform.parent.GetComponent<Capture>();
+			if (parentCapture != null)
+				parentCapture.OnCollisionEnter(collision);
 		}
 	
 		else {
